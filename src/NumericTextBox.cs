@@ -20,7 +20,7 @@ namespace EarnerUserControls
         {
             _NonNumberEntered = false;
 
-            if (e == null || e.KeyCode == Keys.Back)
+            if (e == null || e.KeyCode == Keys.Back || e.Modifiers == Keys.Control)
                 return;
 
             // Shift with a main-row digit gives a symbol, so any Shift combination falls through
@@ -41,8 +41,8 @@ namespace EarnerUserControls
 
             // Text + KeyChar only models typing at the end; caret position and selection are
             // ignored. Digits can always append, so this mainly blocks keys whose char would not
-            // parse.
-            if (_NonNumberEntered || !double.TryParse(Text + e.KeyChar, out _))
+            // parse. Ctrl shortcuts (copy, paste, cut, undo) send control chars, which pass.
+            if (_NonNumberEntered || e.KeyChar >= ' ' && !double.TryParse(Text + e.KeyChar, out _))
                 e.Handled = true;
         }
     }

@@ -24,6 +24,7 @@ namespace EarnerUserControls
             Assert.True(box.Type(Keys.D1, '1'));
             Assert.True(box.Type(Keys.NumPad2, '2'));
             Assert.False(box.Type(Keys.A, 'a'));
+            Assert.True(box.Type(Keys.Control | Keys.V, (char)22));
         }
 
         [Fact]
